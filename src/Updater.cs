@@ -44,5 +44,10 @@ namespace Startup
                 this.Load += loadHandler;
             }
         }
+
+        static private void OnFormLoad(object sender, EventArgs e)
+        {
+            RuntimeState.LoadCompleteSignal.Set();
+        }
     }
 }
