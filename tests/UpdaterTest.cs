@@ -14,7 +14,7 @@ namespace Startup
             bool loaded = SpinWait.SpinUntil(() => RuntimeState.LoadCompleteSignal != null
                 && RuntimeState.LoadCompleteSignal.WaitOne(0), 5000);
             MainForm form = MainForm.Current;
-            bool shown = loaded && form != null && form.Visible;
+            bool shown = loaded && form.Visible;
             Console.WriteLine("Load sets the signal: " + loaded + "; Current is shown: " + shown);
             if (shown)
             {
