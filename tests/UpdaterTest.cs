@@ -14,7 +14,8 @@ namespace Startup
             bool loaded = SpinWait.SpinUntil(() => RuntimeState.LoadCompleteSignal != null
                 && RuntimeState.LoadCompleteSignal.WaitOne(0), 5000);
             MainForm form = MainForm.Current;
-            bool shown = loaded && form.Visible;
+            // Read on the window's own thread, once Show has finished.
+            bool shown = loaded && (bool)form.Invoke(new Func<bool>(() => form.Visible));
             Console.WriteLine("Load sets the signal: " + loaded + "; Current is shown: " + shown);
             if (shown)
             {
